@@ -7,7 +7,7 @@ namespace TCBase
 {
     [Export("1▪0▪0▪0", typeof(IHelp)), Export("1▪0▪0▪0", typeof(IShow))]  //导出的窗体入口实现多类型接口，契约名为数据过滤标记
     //窗体入口						
-    public class MainEntry : BaseInterface.IHelp, BaseInterface.IShow
+    public class MainEntry : IHelp, IShow
     {		
 		//读取Msg集合
         public string Message(ref byte[] Msg)
